@@ -25,6 +25,8 @@ public class CameraControl : MonoBehaviour
         {
             if (Input.GetMouseButton(0))
             {
+                bMouseDrag = true;
+                front = Input.mousePosition;
             }
         }
         // End
@@ -46,5 +48,8 @@ public class CameraControl : MonoBehaviour
 
     void Move()
     {
+        Vector3 drag = (Input.mousePosition - front) * 0.1f;
+        maincamera.transform.position -= new Vector3(drag.x, 0f, drag.y);
+        front = Input.mousePosition;
     }
 }

@@ -126,6 +126,26 @@ public class GameTests
     }
 
     [Fact]
+    public void DraggingTheMousePansTheCameraUntilReleased()
+    {
+        camera.AddComponent<CameraControl>().maincamera = camera;
+        Input.mousePosition = new Vector3(100, 100, 0);
+        Input.mouseButtons[0] = true;
+        Frames(1);
+        for (int i = 1; i <= 3; i++)
+        {
+            Input.mousePosition = new Vector3(100 + 10 * i, 100 + 20 * i, 0);
+            Frames(1);
+        }
+        Assert.Equal("(-3.0, 10.0, -6.0)", camera.transform.position.ToString());
+        Input.mouseButtons[0] = false;
+        Frames(1);
+        Input.mousePosition = new Vector3(0, 0, 0);
+        Frames(1);
+        Assert.Equal("(-3.0, 10.0, -6.0)", camera.transform.position.ToString());
+    }
+
+    [Fact]
     public void FpsCounterShowsTheFramesOfEachSecond()
     {
         var fps = camera.AddComponent<FPSCounter>();
