@@ -40,7 +40,7 @@ public class GameTests
     }
 
     // A click plays the sound and starts the 1 s move and fade; a second click during it restarts
-    // nothing; the scene is asked for just after the second.
+    // nothing; the scene is asked for just after one second.
     void AssertTransition(Action click, float y, string scene)
     {
         click();
