@@ -19,7 +19,7 @@ public class AdControl : MonoBehaviour
         {
             // Convert screen width to density-independent pixels as px * 160 / dpi; for example,
             // 1080 px at 480 dpi gives 360 dp.
-            int dp = (int)((float)Screen.width * (160f / (float)Screen.dpi));
+            int dp = (int)(Screen.width * (160f / Screen.dpi));
             // Wider than 468 dp is treated as a tablet and gets the tablet ad unit.
             if (dp > 468)
             {
